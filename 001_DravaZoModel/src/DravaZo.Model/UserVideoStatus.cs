@@ -1,0 +1,26 @@
+using System;
+using DravaZo.Infrastructure;
+using System.ComponentModel;  
+
+
+namespace DravaZo.Model
+{
+    public class UserVideoStatus : ModelBase<Guid>
+    {
+        [Description("UserId")]
+        public Guid UserId {get;set;}
+        public User user {get; set;}
+        
+        [Description("VideoId")]
+        public Guid VideoId {get;set;}
+        public Video video {get; set;}
+        
+        [Description("progress")]
+        public int progress {get;set;}
+                
+        public override bool Validate()
+        {
+            return true;
+        }
+    }
+}

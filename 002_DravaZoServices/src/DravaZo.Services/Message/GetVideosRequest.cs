@@ -1,0 +1,8 @@
+using DravaZo.Services.ViewModel;
+
+namespace DravaZo.Services.Message
+{
+    public class GetVideosRequest
+    {
+    }
+}

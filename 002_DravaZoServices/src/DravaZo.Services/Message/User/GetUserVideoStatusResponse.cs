@@ -1,0 +1,6 @@
+namespace DravaZo.Services.Message.User
+{
+    public class GetUserVideoStatusResponse
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DravaZo.Services.ViewModel
+{
+    public enum AnswerSideViewModel
+    {
+        Right,
+        Left
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace DravaZo.Services.ViewModel
+{
+    public class CategoryViewModel
+    {
+        public Guid Id { get; set; }
+        [Required]
+        [Display(Name = "Nome")]
+        public string name { get; set; }
+    }
+}

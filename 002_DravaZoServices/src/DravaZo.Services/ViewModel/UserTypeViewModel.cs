@@ -1,0 +1,9 @@
+namespace DravaZo.Services.ViewModel
+{
+    public enum UserTypeViewModel
+    {
+        Admin,
+        Escolete,
+        Embaixadora
+    }
+}

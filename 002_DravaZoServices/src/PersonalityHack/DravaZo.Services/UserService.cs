@@ -1,0 +1,148 @@
+using System.Linq;
+using System.Collections.Generic;
+using AutoMapper;
+using DravaZo.Infrastructure;
+using DravaZo.Repository.EntityFramework.Interfaces;
+using DravaZo.Services.Interfaces;
+using DravaZo.Services.Message;
+using DravaZo.Model;
+using System;
+using IUnitOfWork = DravaZo.Repository.EntityFramework.Interfaces.IUnitOfWork;
+
+namespace DravaZo.Services
+{
+    public class UserService : IUserService
+    {
+        private IUnitOfWork _unitOfWork;
+        private IUserRepository _userRepository;
+        private IPersonRepository _personRepository;
+        private ICourseRepository _courseRepository;
+        private IUserCourseRepository _userCourseRepository;
+        private IVideoRepository _videoCourseRepository;
+        private IUserVideoStatusRepository _videoStatusRepository;
+        private IVideoRepository _videoRepository;
+
+        public UserService(IUnitOfWork unitOfWork, IUserRepository userRepository, IPersonRepository personRepository, ICourseRepository courseRepository, IUserCourseRepository userCourseRepository,  IUserVideoStatusRepository videoStatusRepository, IVideoRepository videoRepository)
+        {
+            _unitOfWork = unitOfWork;
+            _userRepository = userRepository;
+            _personRepository = personRepository;
+            _courseRepository = courseRepository;
+            _userCourseRepository = userCourseRepository;
+            _videoStatusRepository = videoStatusRepository;
+            _videoRepository = videoRepository;
+        }
+
+        public AddUserResponse AddUser(AddUserRequest request)
+        {
+            AddUserResponse response = new AddUserResponse();
+
+            User user = new User();
+            user.username = request.model.username;
+            user.password = request.model.password;
+            user.type = UserType.comum;
+            user.Id = Guid.NewGuid();
+
+            Person person = new Person();
+            person.cpf = request.model.person.document;
+            person.email = request.model.person.email;
+            person.lastname = request.model.person.lastname;
+            person.name = request.model.person.name;
+            person.Id = Guid.NewGuid();
+            person.user = user;
+
+            if (!user.Validate())
+                throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", user.GetBrokenRulesList().ToList());
+
+            if (person.Validate())
+                _personRepository.Add(person);
+            else
+                throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", person.GetBrokenRulesList().ToList());
+
+            _unitOfWork.Save();
+
+            return response;
+        }
+
+        public GetUsersResponse GetUsers(GetUsersRequest request)
+        {
+            GetUsersResponse response = new GetUsersResponse();
+            var list = _userRepository.GetAll().ToList();
+            response.list = User.ToUserViewModel(list);
+            return response;
+        }
+
+        public GetUserResponse GetUser(GetUserRequest request)
+        {
+            GetUserResponse response = new GetUserResponse();
+            response.user = User.ToUserViewModel(_userRepository.Get(request.userid));
+            response.user.person = Person.ToPersonViewModel(_personRepository.Get(p => p.userId == response.user.Id).FirstOrDefault());
+            return response;
+        }
+
+        public RemoveUserResponse RemoveUser(RemoveUserRequest request)
+        {
+            RemoveUserResponse response = new RemoveUserResponse();
+            _userRepository.Remove(request.userid);
+            _unitOfWork.Save();
+
+            return response;
+        }
+
+        public UpdateUserResponse UpdateUser(UpdateUserRequest request)
+        {
+            UpdateUserResponse response = new UpdateUserResponse();
+            User user = _userRepository.Get(request.user.Id);
+            user.username = request.user.username;
+            user.username = request.user.username;
+
+            if (user.Validate())
+                _userRepository.Update(user);
+            else
+                throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", user.GetBrokenRulesList().ToList());
+
+            _unitOfWork.Save();
+
+            return response;
+        }
+
+        public UserLoginResponse UserLogin(UserLoginRequest request)
+        {
+            UserLoginResponse response = new UserLoginResponse();
+            User user = _userRepository.Get(u => u.username == request.username && u.password == request.password).FirstOrDefault();
+            
+            if (user != null)
+            {
+                response.user = User.ToUserViewModel(user);
+            }
+
+            return response;
+        }
+
+        public AddUserCourseResponse AddUserCourse(AddUserCourseRequest request)
+        {
+            AddUserCourseResponse response = new AddUserCourseResponse();
+            User user = _userRepository.Get(request.userId);
+            Course course = _courseRepository.Get(request.courseId);
+            UserCourse userCourse = new UserCourse();
+            userCourse.user = _userRepository.Get(request.userId);
+            userCourse.course = _courseRepository.Get(request.courseId);
+
+            _userCourseRepository.Add(userCourse);
+            _unitOfWork.Save();
+            return response;
+        }
+        public AddUserVideoStatusResponse AddVideoStatus(AddUserVideoStatusRequest request)
+        {
+            AddUserVideoStatusResponse response = new AddUserVideoStatusResponse();
+            User user = _userRepository.Get(request.UserId);
+            Video video = _videoRepository.Get(request.VideoId);
+            UserVideoStatus userVideoStatus = new UserVideoStatus();
+            userVideoStatus.user = user;
+            userVideoStatus.video = video;
+            _videoStatusRepository.Add(userVideoStatus);
+            _unitOfWork.Save();
+            return response;
+        }
+    }
+}
