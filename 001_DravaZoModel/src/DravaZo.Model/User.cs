@@ -31,6 +31,6 @@ namespace DravaZo.Model
     
     public enum UserType 
     {
-        Admin, Escolete, Embaixadora
+        Admin, Escolete, Embaixadora, comum
     }
 }

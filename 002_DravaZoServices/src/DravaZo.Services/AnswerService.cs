@@ -24,10 +24,10 @@ namespace DravaZo.Services
         {
             AddAnswearResponse response = new AddAnswearResponse();
 
-            Answer answear = new Answer();
+            Model.Answer answear = new Model.Answer();
             answear.question = _questionRepository.Get(q => q.Id == request.answear.questionId).FirstOrDefault();
             answear.text = request.answear.text;
-            answear.answerSide = request.answear.answerSide;
+            answear.answerSide = (AnswerSide)request.answear.answerSide;
             answear.Id = System.Guid.NewGuid();
             if (!answear.Validate()) throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", answear.GetBrokenRulesList().ToList());
             _answerRepository.Add(answear);
@@ -63,10 +63,10 @@ namespace DravaZo.Services
         {
             UpdateAnswearResponse response = new UpdateAnswearResponse();
 
-            Answer answear = _answerRepository.Get(request.answear.Id);
+            Model.Answer answear = _answerRepository.Get(request.answear.Id);
             answear.question = _questionRepository.Get(q => q.Id == request.answear.questionId).FirstOrDefault();
             answear.text = request.answear.text;
-            answear.answerSide = request.answear.answerSide;
+            answear.answerSide = (AnswerSide)request.answear.answerSide;
             if (!answear.Validate()) throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", answear.GetBrokenRulesList().ToList());
             _answerRepository.Update(answear);
 

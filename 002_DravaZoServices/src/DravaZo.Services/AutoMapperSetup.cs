@@ -10,23 +10,23 @@ namespace DravaZo.Services
         {
             Mapper.Initialize(x =>
             {
-                x.CreateMap<Category, CategoryViewModel>();
-                x.CreateMap<Project, ProjectViewModel>();
-                x.CreateMap<News, NewsViewModel>();
-                x.CreateMap<Course, CourseViewModel>();
-                x.CreateMap<Video, VideoViewModel>();
-                x.CreateMap<User, UserViewModel>();
-                x.CreateMap<ClassRoom, ClassRoomViewModel>();
-                x.CreateMap<Person, PersonViewModel>();
-                x.CreateMap<File, FileViewModel>();
-                x.CreateMap<Thumb, ThumbViewModel>();
-                x.CreateMap<Especialist, EspecialistViewModel>();
-                x.CreateMap<PersonalityQuestion, PersonalityQuestionViewModel>();
-                x.CreateMap<Answer, AnswerViewModel>();
+                x.CreateMap<Model.Category, CategoryViewModel>();
+                x.CreateMap<Model.Project, ProjectViewModel>();
+                x.CreateMap<Model.News, NewsViewModel>();
+                x.CreateMap<Model.Course, CourseViewModel>();
+                x.CreateMap<Model.Video, VideoViewModel>();
+                x.CreateMap<Model.User, UserViewModel>();
+                x.CreateMap<Model.ClassRoom, ClassRoomViewModel>();
+                x.CreateMap<Model.Person, PersonViewModel>().ForMember(p => p.document, o => o.MapFrom(p => p.cpf));
+                x.CreateMap<Model.File, FileViewModel>();
+                x.CreateMap<Model.Thumb, ThumbViewModel>();
+                x.CreateMap<Model.Especialist, EspecialistViewModel>();
+                x.CreateMap<Model.PersonalityQuestion, PersonalityQuestionViewModel>();
+                x.CreateMap<Model.Answer, AnswerViewModel>();
                 x.CreateMap<AnswerSide, AnswerSideViewModel>();
 
-                x.CreateMap<FileViewModel, File>();
-                x.CreateMap<ThumbViewModel, Thumb>();
+                x.CreateMap<FileViewModel, Model.File>();
+                x.CreateMap<ThumbViewModel, Model.Thumb>();
             });
 
 

@@ -24,7 +24,7 @@ namespace DravaZo.Services
         {
 
             AddCategoryResponse response = new AddCategoryResponse();
-            Category category = new Category();
+            Model.Category category = new Model.Category();
             category.name = request.category.name;
             category.Id = System.Guid.NewGuid();
             if (!category.Validate()) throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", category.GetBrokenRulesList().ToList());
@@ -61,7 +61,7 @@ namespace DravaZo.Services
         public UpdateCategoryResponse UpdateCategory(UpdateCategoryRequest request)
         {
             UpdateCategoryResponse response = new UpdateCategoryResponse();
-            Category category = _categoryRepository.Get(request.category.Id);
+            Model.Category category = _categoryRepository.Get(request.category.Id);
             category.name = request.category.name;
             if (!category.Validate()) throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", category.GetBrokenRulesList().ToList());
             _categoryRepository.Update(category);

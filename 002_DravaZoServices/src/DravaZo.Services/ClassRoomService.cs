@@ -23,7 +23,7 @@ namespace DravaZo.Services
         {
 
             AddClassRoomResponse response = new AddClassRoomResponse();
-            ClassRoom classRoom = new ClassRoom();
+            Model.ClassRoom classRoom = new Model.ClassRoom();
             classRoom.name = request.classRoom.name;
             classRoom.Id = System.Guid.NewGuid();
             if (!classRoom.Validate()) throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", classRoom.GetBrokenRulesList().ToList());
@@ -59,7 +59,7 @@ namespace DravaZo.Services
         public UpdateClassRoomResponse UpdateClassRoom(UpdateClassRoomRequest request)
         {
             UpdateClassRoomResponse response = new UpdateClassRoomResponse();
-            ClassRoom classRoom = _classRommRepository.Get(request.classRoom.Id);
+            Model.ClassRoom classRoom = _classRommRepository.Get(request.classRoom.Id);
             classRoom.name = request.classRoom.name;
             if (!classRoom.Validate()) throw new BusinessRuleException("Ocorreram alguns erros de preenchimento.", classRoom.GetBrokenRulesList().ToList());
             _classRommRepository.Update(classRoom);

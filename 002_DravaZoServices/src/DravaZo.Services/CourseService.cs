@@ -35,7 +35,7 @@ namespace DravaZo.Services
         {
             var response = new AddCourseResponse();
 
-            Course course = new Course();
+            Model.Course course = new Model.Course();
             course.name = request.course.name;
             course.views = 0;
             course.image = request.course.image;
@@ -57,11 +57,11 @@ namespace DravaZo.Services
             response.courses = Course.ToCourseViewModel(_courseRepository.GetAll().ToList());
 
             Guid[] courseIds = response.courses.Select(c => c.Id).ToArray();
-            IList<Video> videos = _videoRepository.Get(v => courseIds.Contains(v.courseId));
+            IList<Model.Video> videos = _videoRepository.Get(v => courseIds.Contains(v.courseId));
 
             Guid[] videoIds = videos.Select(v => v.Id).ToArray();
-            IList<File> files = _fileRepository.Get(f => videoIds.Contains(f.videoId));
-            IList<Thumb> thumbs = _thumbRepository.Get(t => videoIds.Contains(t.videoId));
+            IList<Model.File> files = _fileRepository.Get(f => videoIds.Contains(f.videoId));
+            IList<Model.Thumb> thumbs = _thumbRepository.Get(t => videoIds.Contains(t.videoId));
 
             foreach (CourseViewModel c in response.courses)
             {
@@ -89,11 +89,11 @@ namespace DravaZo.Services
 
             response.course = Course.ToCourseViewModel(_courseRepository.Get(request.courseid));
 
-            IList<Video> videos = _videoRepository.Get(v => v.courseId == response.course.Id);
+            IList<Model.Video> videos = _videoRepository.Get(v => v.courseId == response.course.Id);
 
             Guid[] videoIds = videos.Select(v => v.Id).ToArray();
-            IList<File> files = _fileRepository.Get(f => videoIds.Contains(f.videoId));
-            IList<Thumb> thumbs = _thumbRepository.Get(t => videoIds.Contains(t.videoId));
+            IList<Model.File> files = _fileRepository.Get(f => videoIds.Contains(f.videoId));
+            IList<Model.Thumb> thumbs = _thumbRepository.Get(t => videoIds.Contains(t.videoId));
 
             response.course.videos = Video.ToVideoViewModel(videos.Where(v => v.courseId == response.course.Id).ToList()).ToList();
 
@@ -128,7 +128,7 @@ namespace DravaZo.Services
         {
             var response = new UpdateCourseResponse();
 
-            Course course = _courseRepository.Get(request.course.Id);
+            Model.Course course = _courseRepository.Get(request.course.Id);
             course.name = request.course.name;
             course.views = request.course.views;
             course.image = request.course.image;

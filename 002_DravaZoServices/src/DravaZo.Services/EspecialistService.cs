@@ -26,7 +26,7 @@ namespace DravaZo.Services
         {
             var response = new AddEspecialistResponse();
 
-            Especialist especialist = new Especialist();
+            Model.Especialist especialist = new Model.Especialist();
             especialist.name = request.especialist.name;
             especialist.charge = request.especialist.charge;
             especialist.image = request.especialist.image;
@@ -75,7 +75,7 @@ namespace DravaZo.Services
         {
             var response = new UpdateEspecialistResponse();
 
-            Especialist especialist = _especialistRepository.Get(request.especialist.Id);
+            Model.Especialist especialist = _especialistRepository.Get(request.especialist.Id);
             especialist.name = request.especialist.name;
             especialist.charge = request.especialist.charge;
             especialist.image = request.especialist.image;

@@ -26,7 +26,7 @@ namespace DravaZo.Services
         {
             var response = new AddNewsResponse();
 
-            News news = new News();
+            Model.News news = new Model.News();
             news.body = request.news.body;
             news.title = request.news.title;
             news.Id = System.Guid.NewGuid();
@@ -74,7 +74,7 @@ namespace DravaZo.Services
         {
             var response = new UpdateNewsResponse();
 
-            News news = _newsRepository.Get(request.news.Id);
+            Model.News news = _newsRepository.Get(request.news.Id);
             news.body = request.news.body;
             news.title = request.news.title;
 

@@ -4,6 +4,7 @@ namespace DravaZo.Services.ViewModel
     {
         Admin,
         Escolete,
-        Embaixadora
+        Embaixadora,
+        comum
     }
 }

@@ -27,12 +27,13 @@ namespace DravaZo.Services
         public AddPersonResponse AddPerson(AddPersonRequest request)
         {
             AddPersonResponse response = new AddPersonResponse();
-            Person person = new Person();
+            Model.Person person = new Model.Person();
             person.name = request.person.name;
             person.lastname = request.person.lastname;
             person.email = request.person.email;
             person.cpf = request.person.document;
             person.Id = Guid.NewGuid();
+            person.user = _userRepository.Get(request.user.Id);
             if (person.Validate())
                 _personRepository.Add(person);
             else
@@ -46,7 +47,7 @@ namespace DravaZo.Services
         public GetPeopleResponse GetPeople(GetPeopleRequest request)
         {
             GetPeopleResponse response = new GetPeopleResponse();
-            List<Person> people = _personRepository.GetAll().ToList();
+            List<Model.Person> people = _personRepository.GetAll().ToList();
             response.people = Person.ToPersonViewModel(people);
             return response;
         }
@@ -70,7 +71,7 @@ namespace DravaZo.Services
         public UpdatePersonResponse UpdatePerson(UpdatePersonRequest request)
         {
             UpdatePersonResponse response = new UpdatePersonResponse();
-            Person person = _personRepository.Get(request.person.Id);
+            Model.Person person = _personRepository.Get(request.person.Id);
             person.name = request.person.name;
             person.lastname = request.person.lastname;
             person.email = request.person.email;

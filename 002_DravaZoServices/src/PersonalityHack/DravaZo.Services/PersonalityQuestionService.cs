@@ -27,7 +27,7 @@ namespace DravaZo.Services
         public AddPersonalityQuestionResponse AddPersonalityQuestion(AddPersonalityQuestionRequest request)
         {
             AddPersonalityQuestionResponse response = new AddPersonalityQuestionResponse();
-            PersonalityQuestion personalityQuestion = new PersonalityQuestion();
+            Model.PersonalityQuestion personalityQuestion = new Model.PersonalityQuestion();
             personalityQuestion.title = request.personalityQuestion.title;
             personalityQuestion.Id = Guid.NewGuid();
             if (personalityQuestion.Validate())
@@ -43,9 +43,9 @@ namespace DravaZo.Services
         public GetPersonalityQuestionListResponse GetPersonalityQuestionList(GetPersonalityQuestionListRequest request)
         {
             GetPersonalityQuestionListResponse response = new GetPersonalityQuestionListResponse();
-            List<PersonalityQuestion> personalityQuestions = _personalityQuestionRepository.GetAll().ToList();
+            List<Model.PersonalityQuestion> personalityQuestions = _personalityQuestionRepository.GetAll().ToList();
             Guid[] questionIds = personalityQuestions.Select(q => q.Id).ToArray();
-            List<Answer> answerList = _answerRepository.Get(a => questionIds.Contains(a.questionId)).ToList();
+            List<Model.Answer> answerList = _answerRepository.Get(a => questionIds.Contains(a.questionId)).ToList();
             response.personalityQuestions = PersonalityQuestion.ToPersonalityQuestionViewModel(personalityQuestions.ToList());
             return response;
         }
@@ -70,7 +70,7 @@ namespace DravaZo.Services
         public UpdatePersonalityQuestionResponse UpdatePersonalityQuestion(UpdatePersonalityQuestionRequest request)
         {
             UpdatePersonalityQuestionResponse response = new UpdatePersonalityQuestionResponse();
-            PersonalityQuestion personalityQuestion = _personalityQuestionRepository.Get(request.personalityQuestion.Id);
+            Model.PersonalityQuestion personalityQuestion = _personalityQuestionRepository.Get(request.personalityQuestion.Id);
             personalityQuestion.title = request.personalityQuestion.title;
 
             if (personalityQuestion.Validate())

@@ -27,7 +27,7 @@ namespace DravaZo.Services
         public AddProjectResponse AddProject(AddProjectRequest request)
         {
             AddProjectResponse response = new AddProjectResponse();
-            Project project = new Project();
+            Model.Project project = new Model.Project();
             project.name = request.project.name;
             project.Id = Guid.NewGuid();
             if (project.Validate())
@@ -66,7 +66,7 @@ namespace DravaZo.Services
         public UpdateProjectResponse UpdateProject(UpdateProjectRequest request)
         {
             UpdateProjectResponse response = new UpdateProjectResponse();
-            Project project = _projectRepository.Get(request.project.Id);
+            Model.Project project = _projectRepository.Get(request.project.Id);
             project.name = request.project.name;
 
             if (project.Validate())

@@ -37,13 +37,13 @@ namespace DravaZo.Services
         {
             AddUserResponse response = new AddUserResponse();
 
-            User user = new User();
+            Model.User user = new Model.User();
             user.username = request.model.username;
             user.password = request.model.password;
             user.type = UserType.comum;
             user.Id = Guid.NewGuid();
 
-            Person person = new Person();
+            Model.Person person = new Model.Person();
             person.cpf = request.model.person.document;
             person.email = request.model.person.email;
             person.lastname = request.model.person.lastname;
@@ -92,7 +92,7 @@ namespace DravaZo.Services
         public UpdateUserResponse UpdateUser(UpdateUserRequest request)
         {
             UpdateUserResponse response = new UpdateUserResponse();
-            User user = _userRepository.Get(request.user.Id);
+            Model.User user = _userRepository.Get(request.user.Id);
             user.username = request.user.username;
             user.username = request.user.username;
 
@@ -109,7 +109,7 @@ namespace DravaZo.Services
         public UserLoginResponse UserLogin(UserLoginRequest request)
         {
             UserLoginResponse response = new UserLoginResponse();
-            User user = _userRepository.Get(u => u.username == request.username && u.password == request.password).FirstOrDefault();
+            Model.User user = _userRepository.Get(u => u.username == request.username && u.password == request.password).FirstOrDefault();
             
             if (user != null)
             {
@@ -122,8 +122,8 @@ namespace DravaZo.Services
         public AddUserCourseResponse AddUserCourse(AddUserCourseRequest request)
         {
             AddUserCourseResponse response = new AddUserCourseResponse();
-            User user = _userRepository.Get(request.userId);
-            Course course = _courseRepository.Get(request.courseId);
+            Model.User user = _userRepository.Get(request.userId);
+            Model.Course course = _courseRepository.Get(request.courseId);
             UserCourse userCourse = new UserCourse();
             userCourse.user = _userRepository.Get(request.userId);
             userCourse.course = _courseRepository.Get(request.courseId);
@@ -135,8 +135,8 @@ namespace DravaZo.Services
         public AddUserVideoStatusResponse AddVideoStatus(AddUserVideoStatusRequest request)
         {
             AddUserVideoStatusResponse response = new AddUserVideoStatusResponse();
-            User user = _userRepository.Get(request.UserId);
-            Video video = _videoRepository.Get(request.VideoId);
+            Model.User user = _userRepository.Get(request.UserId);
+            Model.Video video = _videoRepository.Get(request.VideoId);
             UserVideoStatus userVideoStatus = new UserVideoStatus();
             userVideoStatus.user = user;
             userVideoStatus.video = video;

@@ -1,0 +1,7 @@
+namespace DravaZo.Repository.EntityFramework.Interfaces
+{
+    public interface IUnitOfWork
+    {
+        void Save();
+    }
+}
