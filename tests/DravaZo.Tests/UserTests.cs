@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DravaZo.Model;
 using DravaZo.Services.Message;
@@ -56,7 +57,7 @@ namespace DravaZo.Tests
             Guid courseId = new Services().courses.GetCourses(new GetCoursesRequest()).courses.Single(c => c.name == "Finanças básicas").Id;
             new Services().videos.AddVideo(new AddVideoRequest
             {
-                video = new VideoViewModel { name = "orcamento", courseId = courseId, files = new System.Collections.Generic.List<FileViewModel>(), thumbs = new System.Collections.Generic.List<ThumbViewModel>() }
+                video = new VideoViewModel { name = "orcamento", courseId = courseId, files = new List<FileViewModel>(), thumbs = new List<ThumbViewModel>() }
             });
             Guid videoId = new Services().videos.GetVideos(new GetVideosRequest()).videos.Single(v => v.name == "orcamento").Id;
 
