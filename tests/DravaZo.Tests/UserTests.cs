@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DravaZo.Model;
 using DravaZo.Services.Message;
 using DravaZo.Services.ViewModel;
 using Xunit;
