@@ -32,8 +32,10 @@ namespace DravaZo.Tests
             Assert.Equal(("maria", UserTypeViewModel.comum), (read.username, read.type));
             Assert.Equal(("Maria", "111.222.333-44", id), (read.person.name, read.person.document, read.person.userId));
 
-            new Services().users.UpdateUser(new UpdateUserRequest { user = new UserViewModel { Id = id, username = "maria.silva" } });
+            new Services().users.UpdateUser(new UpdateUserRequest { user = new UserViewModel { Id = id, username = "maria.silva", password = "nova123" } });
             Assert.Equal("maria.silva", new Services().users.GetUser(new GetUserRequest { userid = id }).user.username);
+            Assert.Equal(id, new Services().users.UserLogin(new UserLoginRequest { username = "maria.silva", password = "nova123" }).user.Id);
+            Assert.Null(new Services().users.UserLogin(new UserLoginRequest { username = "maria.silva", password = "segredo" }).user);
 
             new Services().users.RemoveUser(new RemoveUserRequest { userid = id });
             Assert.DoesNotContain(new Services().users.GetUsers(new GetUsersRequest()).list, u => u.Id == id);
@@ -64,7 +66,8 @@ namespace DravaZo.Tests
             new Services().users.AddVideoStatus(new AddUserVideoStatusRequest { UserId = userId, VideoId = videoId, progress = 50 });
 
             Assert.Equal(courseId, Assert.Single(new Services().userCourses.Get(uc => uc.UserId == userId)).CourseId);
-            Assert.Equal(videoId, Assert.Single(new Services().videoStatuses.Get(s => s.UserId == userId)).VideoId);
+            DravaZo.Model.UserVideoStatus status = Assert.Single(new Services().videoStatuses.Get(s => s.UserId == userId));
+            Assert.Equal((videoId, 50), (status.VideoId, status.progress));
         }
 
         [Fact]

@@ -94,7 +94,7 @@ namespace DravaZo.Services
             UpdateUserResponse response = new UpdateUserResponse();
             Model.User user = _userRepository.Get(request.user.Id);
             user.username = request.user.username;
-            user.username = request.user.username;
+            user.password = request.user.password;
 
             if (user.Validate())
                 _userRepository.Update(user);
@@ -140,6 +140,7 @@ namespace DravaZo.Services
             UserVideoStatus userVideoStatus = new UserVideoStatus();
             userVideoStatus.user = user;
             userVideoStatus.video = video;
+            userVideoStatus.progress = request.progress;
             _videoStatusRepository.Add(userVideoStatus);
             _unitOfWork.Save();
             return response;
