@@ -66,7 +66,7 @@ namespace DravaZo.Tests
             new Services().users.AddVideoStatus(new AddUserVideoStatusRequest { UserId = userId, VideoId = videoId, progress = 50 });
 
             Assert.Equal(courseId, Assert.Single(new Services().userCourses.Get(uc => uc.UserId == userId)).CourseId);
-            DravaZo.Model.UserVideoStatus status = Assert.Single(new Services().videoStatuses.Get(s => s.UserId == userId));
+            Model.UserVideoStatus status = Assert.Single(new Services().videoStatuses.Get(s => s.UserId == userId));
             Assert.Equal((videoId, 50), (status.VideoId, status.progress));
         }
 
