@@ -31,9 +31,12 @@ namespace DravaZo.Tests
             UserViewModel read = new Services().users.GetUser(new GetUserRequest { userid = id }).user;
             Assert.Equal(("maria", UserTypeViewModel.comum), (read.username, read.type));
             Assert.Equal(("Maria", "111.222.333-44", id), (read.person.name, read.person.document, read.person.userId));
+            Assert.NotEqual("segredo", read.password);
 
             new Services().users.UpdateUser(new UpdateUserRequest { user = new UserViewModel { Id = id, username = "maria.silva", password = "nova123" } });
-            Assert.Equal("maria.silva", new Services().users.GetUser(new GetUserRequest { userid = id }).user.username);
+            UserViewModel updated = new Services().users.GetUser(new GetUserRequest { userid = id }).user;
+            Assert.Equal("maria.silva", updated.username);
+            Assert.NotEqual("nova123", updated.password);
             Assert.Equal(id, new Services().users.UserLogin(new UserLoginRequest { username = "maria.silva", password = "nova123" }).user.Id);
             Assert.Null(new Services().users.UserLogin(new UserLoginRequest { username = "maria.silva", password = "segredo" }).user);
 
@@ -48,6 +51,9 @@ namespace DravaZo.Tests
 
             Assert.Equal(id, new Services().users.UserLogin(new UserLoginRequest { username = "joana", password = "certa" }).user.Id);
             Assert.Null(new Services().users.UserLogin(new UserLoginRequest { username = "joana", password = "errada" }).user);
+
+            Guid other = Register("joana.souza", "certa", "555.666.777-99");
+            Assert.NotEqual(new Services().users.GetUser(new GetUserRequest { userid = id }).user.password, new Services().users.GetUser(new GetUserRequest { userid = other }).user.password);
         }
 
         [Fact]

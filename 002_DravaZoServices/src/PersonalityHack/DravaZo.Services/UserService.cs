@@ -7,6 +7,7 @@ using DravaZo.Services.Interfaces;
 using DravaZo.Services.Message;
 using DravaZo.Model;
 using System;
+using System.Security.Cryptography;
 using IUnitOfWork = DravaZo.Repository.EntityFramework.Interfaces.IUnitOfWork;
 
 namespace DravaZo.Services
@@ -39,7 +40,7 @@ namespace DravaZo.Services
 
             Model.User user = new Model.User();
             user.username = request.model.username;
-            user.password = request.model.password;
+            user.password = HashPassword(request.model.password);
             user.type = UserType.comum;
             user.Id = Guid.NewGuid();
 
@@ -94,7 +95,7 @@ namespace DravaZo.Services
             UpdateUserResponse response = new UpdateUserResponse();
             Model.User user = _userRepository.Get(request.user.Id);
             user.username = request.user.username;
-            user.password = request.user.password;
+            user.password = HashPassword(request.user.password);
 
             if (user.Validate())
                 _userRepository.Update(user);
@@ -109,7 +110,7 @@ namespace DravaZo.Services
         public UserLoginResponse UserLogin(UserLoginRequest request)
         {
             UserLoginResponse response = new UserLoginResponse();
-            Model.User user = _userRepository.Get(u => u.username == request.username && u.password == request.password).FirstOrDefault();
+            Model.User user = _userRepository.Get(u => u.username == request.username).FirstOrDefault(u => VerifyPassword(u.password, request.password));
             
             if (user != null)
             {
@@ -144,6 +145,24 @@ namespace DravaZo.Services
             _videoStatusRepository.Add(userVideoStatus);
             _unitOfWork.Save();
             return response;
+        }
+
+        private static string HashPassword(string password)
+        {
+            if (password == null)
+                return null;
+            byte[] salt = RandomNumberGenerator.GetBytes(16);
+            byte[] hash = Rfc2898DeriveBytes.Pbkdf2(password, salt, 100000, HashAlgorithmName.SHA256, 32);
+            return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(hash);
+        }
+
+        private static bool VerifyPassword(string stored, string password)
+        {
+            if (stored == null || password == null)
+                return stored == password;
+            string[] parts = stored.Split(':');
+            byte[] hash = Rfc2898DeriveBytes.Pbkdf2(password, Convert.FromBase64String(parts[0]), 100000, HashAlgorithmName.SHA256, 32);
+            return CryptographicOperations.FixedTimeEquals(hash, Convert.FromBase64String(parts[1]));
         }
     }
 }
