@@ -70,7 +70,7 @@ namespace DravaZo.Services
                 {
                     foreach (VideoViewModel v in c.videos)
                     {
-                        v.files = File.ToFileModel(files.Where(f => f.videoId == v.Id).ToList()).ToList();
+                        v.files = File.ToFileViewModel(files.Where(f => f.videoId == v.Id).ToList()).ToList();
                     }
 
                     foreach (VideoViewModel v in c.videos)
@@ -101,7 +101,7 @@ namespace DravaZo.Services
             {
                 foreach (VideoViewModel v in response.course.videos)
                 {
-                    v.files = File.ToFileModel(files.Where(f => f.videoId == v.Id).ToList()).ToList();
+                    v.files = File.ToFileViewModel(files.Where(f => f.videoId == v.Id).ToList()).ToList();
                 }
 
                 foreach (VideoViewModel v in response.course.videos)

@@ -77,7 +77,7 @@ namespace DravaZo.Services
             return Mapper.Map<Model.File, FileViewModel>(entity);
         }
 
-        public static IList<FileViewModel> ToFileModel(this IList<Model.File> entity)
+        public static IList<FileViewModel> ToFileViewModel(this IList<Model.File> entity)
         {
             return Mapper.Map<List<Model.File>, List<FileViewModel>>(entity.ToList());
         }
@@ -157,7 +157,7 @@ namespace DravaZo.Services
             return Mapper.Map<List<Model.Thumb>, List<ThumbViewModel>>(entity.ToList());
         }
 
-        public static Model.Thumb ToThumbVModel(this ThumbViewModel entity)
+        public static Model.Thumb ToThumbModel(this ThumbViewModel entity)
         {
             return Mapper.Map<ThumbViewModel, Model.Thumb>(entity);
         }
