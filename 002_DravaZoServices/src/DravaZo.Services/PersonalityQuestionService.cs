@@ -46,7 +46,7 @@ namespace DravaZo.Services
             List<Model.PersonalityQuestion> personalityQuestions = _personalityQuestionRepository.GetAll().ToList();
             Guid[] questionIds = personalityQuestions.Select(q => q.Id).ToArray();
             List<Model.Answer> answerList = _answerRepository.Get(a => questionIds.Contains(a.questionId)).ToList();
-            response.personalityQuestions = PersonalityQuestion.ToPersonalityQuestionViewModel(personalityQuestions.ToList());
+            response.personalityQuestions = PersonalityQuestion.ToPersonalityQuestionViewModel(personalityQuestions);
             return response;
         }
 
@@ -54,7 +54,7 @@ namespace DravaZo.Services
         {
             GetPersonalityQuestionResponse response = new GetPersonalityQuestionResponse();
             response.personalityQuestion = PersonalityQuestion.ToPersonalityQuestionViewModel(_personalityQuestionRepository.Get(request.personalityQuestionid));
-            response.personalityQuestion.answers = Answer.ToAnswerViewModel(_answerRepository.Get(a => a.questionId == request.personalityQuestionid).ToList());
+            response.personalityQuestion.answers = Answer.ToAnswerViewModel(_answerRepository.Get(a => a.questionId == request.personalityQuestionid));
             return response;
         }
 

@@ -19,7 +19,6 @@ namespace DravaZo.Services
         private IPersonRepository _personRepository;
         private ICourseRepository _courseRepository;
         private IUserCourseRepository _userCourseRepository;
-        private IVideoRepository _videoCourseRepository;
         private IUserVideoStatusRepository _videoStatusRepository;
         private IVideoRepository _videoRepository;
 
@@ -123,8 +122,6 @@ namespace DravaZo.Services
         public AddUserCourseResponse AddUserCourse(AddUserCourseRequest request)
         {
             AddUserCourseResponse response = new AddUserCourseResponse();
-            Model.User user = _userRepository.Get(request.userId);
-            Model.Course course = _courseRepository.Get(request.courseId);
             UserCourse userCourse = new UserCourse();
             userCourse.user = _userRepository.Get(request.userId);
             userCourse.course = _courseRepository.Get(request.courseId);
